@@ -71,7 +71,7 @@ namespace WindowsApplication1
             {
                 foreach (Form dialog in Application.OpenForms)
                 {
-                    if (dialog.Modal && dialog.Visible)
+                    if (dialog is SetInt || dialog is SetPoint)
                     {
                         timer.Stop();
                         List<NumericUpDown> boxes = new List<NumericUpDown>();
@@ -312,6 +312,87 @@ namespace WindowsApplication1
             Assert.Equal(new Point(12, 13), page.RightSubTitlePoint);
             Assert.Equal(new Point(14, 15), page.LeftPagePoint);
             Assert.Equal(new Point(16, 17), page.LeftSubTitlePoint);
+        }
+
+        //上部余白：本文はページの余白の高さから描く(横書きにして、libgdiplusでも見えるようにする)
+        [Fact]
+        public void Margin_MovesTheText()
+        {
+            Novel novel = new Novel();
+            novel.FormatMain = new StringFormat();
+            novel.LoadFile(Write("a.txt", "#Margin=120#あああ#NextPage#いいい"));
+            Func<int, int> top = page =>
+            {
+                Bitmap bmp = new Bitmap(300, 400);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    if (page == 0)
+                    {
+                        novel.DrawRightPage(g, page, 300, 400);
+                    }
+                    else
+                    {
+                        novel.DrawLeftPage(g, page, 300, 400);
+                    }
+                }
+                for (int y = 0; y < 400; y++)
+                {
+                    for (int x = 60; x < 300; x++)
+                    {
+                        if (bmp.GetPixel(x, y).ToArgb() != novel[page].BackColor.ToArgb())
+                        {
+                            return y;
+                        }
+                    }
+                }
+                return -1;
+            };
+
+            Assert.InRange(top(0), 120, 160);
+            Assert.InRange(top(1), 120, 160);
+        }
+
+        //画像：テキストファイルの横の画像を左右のページの中央に描く
+        [Fact]
+        public void Image_IsDrawnAtThePageCentre()
+        {
+            using (Bitmap pict = new Bitmap(20, 20))
+            {
+                using (Graphics g = Graphics.FromImage(pict))
+                {
+                    g.Clear(Color.Red);
+                }
+                pict.Save(Path.Combine(dir, "pic.png"), System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Novel novel = new Novel();
+            novel.LoadFile(Write("a.txt", "#Image=pic.png#あ#NextPage##Image=pic.png#い"));
+            Bitmap right = new Bitmap(300, 400);
+            Bitmap left = new Bitmap(300, 400);
+
+            //画像が見つからないとMessageBoxで止まるので、別スレッドで描いて待つ
+            Thread draw = new Thread(() =>
+            {
+                novel.DrawRightPage(Graphics.FromImage(right), 0, 300, 400);
+                novel.DrawLeftPage(Graphics.FromImage(left), 1, 300, 400);
+            });
+            draw.IsBackground = true;
+            draw.Start();
+            Assert.True(draw.Join(20000), "the picture was not found");
+            Assert.Equal(Color.Red.ToArgb(), right.GetPixel(155, 205).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), left.GetPixel(155, 205).ToArgb());
+        }
+
+        //最後のページのフォントは次の読み込みに残らない(コマンドを読み込まないとき)
+        [Fact]
+        public void EndPageFont_DoesNotLeakIntoTheNextLoad()
+        {
+            Novel novel = new Novel();
+            String path = Write("a.txt", "あ");
+            novel.LoadFile(path, true);
+            novel.LoadFile(path, true);
+
+            Assert.Equal(11, novel[0].MainFont[0].Size);
+            Assert.Equal(30, novel[1].MainFont[0].Size);
         }
     }
 }

@@ -425,7 +425,7 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + '\\' + allNovel[page].ImageName);
+                    Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + Path.DirectorySeparatorChar + allNovel[page].ImageName);
                     image.DrawImage(pict, width / 2 - pict.Width / 2, height / 2 - pict.Height / 2);
                 }
                 catch
@@ -441,7 +441,7 @@ namespace WindowsApplication1
             {
                 if (!String.IsNullOrEmpty(allNovel[page].Main[i]))
                 {
-                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, marginUp, formatMain);
+                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, allNovel[page].Margin, formatMain);
                 }
                 add -= allNovel[page].LineMargin;
             }
@@ -468,7 +468,7 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + '\\' + allNovel[page].ImageName);
+                    Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + Path.DirectorySeparatorChar + allNovel[page].ImageName);
                     image.DrawImage(pict, width / 2 - pict.Width / 2, height / 2 - pict.Height / 2);
                 }
                 catch
@@ -484,7 +484,7 @@ namespace WindowsApplication1
             {
                 if (!String.IsNullOrEmpty(allNovel[page].Main[i]))
                 {
-                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, marginUp, formatMain);
+                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, allNovel[page].Margin, formatMain);
                 }
                 add -= allNovel[page].LineMargin;
             }
@@ -631,9 +631,11 @@ namespace WindowsApplication1
                 {
                     endPage++;
                     allNovel.Add(new NovelPage());
+                    Font usedFont = fontMain;
                     fontMain = new Font("Arial", 30);
                     SetLine(endPage, new StringBuilder("      End of this Novel"));
                     SetPage(endPage);
+                    fontMain = usedFont;
                 }
             }
             if (!noCommand)
