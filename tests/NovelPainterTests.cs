@@ -55,8 +55,9 @@ namespace WindowsApplication1
         }
 
         //Form1にファイルをドロップする
-        private static Form1 Drop(Form1 form, String path)
+        private static Form1 Drop(String path)
         {
+            Form1 form = new Form1();
             DataObject data = new DataObject(DataFormats.FileDrop, new String[] { path });
             Call(form, "Form1_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             return form;
@@ -124,7 +125,7 @@ namespace WindowsApplication1
         public void DropFile_OpensAtBookmarkAndSizesWindow()
         {
             File.WriteAllText("system.ini", "other.txt=8\nbook.txt=2");
-            Form1 form = Drop(new Form1(), Write("book.txt", "#WindowSize=600,400#" + SixPages));
+            Form1 form = Drop(Write("book.txt", "#WindowSize=600,400#" + SixPages));
 
             Assert.Equal("book", form.Text);
             Assert.Equal(2, Get<int>(form, "readingPage"));
@@ -137,7 +138,7 @@ namespace WindowsApplication1
         public void DropFile_BookmarkPastTheEndOpensLastSpread()
         {
             File.WriteAllText("system.ini", "book.txt=40");
-            Form1 form = Drop(new Form1(), Write("book.txt", SixPages));
+            Form1 form = Drop(Write("book.txt", SixPages));
 
             Assert.Equal(4, Get<int>(form, "readingPage"));
         }
@@ -148,12 +149,12 @@ namespace WindowsApplication1
         {
             File.WriteAllText("system.ini", "book.txt=0\nother.txt=8");
             String path = Write("book.txt", SixPages);
-            Form1 form = Drop(new Form1(), path);
+            Form1 form = Drop(path);
             Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.Left));
             Call(form, "Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
 
             Assert.Equal("book.txt=4\nother.txt=8\n", File.ReadAllText("system.ini"));
-            Assert.Equal(4, Get<int>(Drop(new Form1(), path), "readingPage"));
+            Assert.Equal(4, Get<int>(Drop(path), "readingPage"));
         }
 
         //コマンド：各設定がページに入り、読めない値は無視する
@@ -201,7 +202,7 @@ namespace WindowsApplication1
         public void Reload_ReadsTheFileAgain()
         {
             String path = Write("book.txt", SixPages);
-            Form1 form = Drop(new Form1(), path);
+            Form1 form = Drop(path);
             Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.Left));
             File.WriteAllText(path, "か");
             Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.F5));
@@ -214,7 +215,7 @@ namespace WindowsApplication1
         [Fact]
         public void TurnPages_ByClickAndKeys()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", SixPages));
+            Form1 form = Drop(Write("book.txt", SixPages));
             Func<int> reading = () => Get<int>(form, "readingPage");
             Action<String, MouseButtons> click = (panel, button) => Call(form, panel + "_MouseDown", form, new MouseEventArgs(button, 1, 0, 0, 0));
             Action<Keys> key = keys => Call(form, "Form1_KeyDown", form, new KeyEventArgs(keys));
@@ -246,7 +247,7 @@ namespace WindowsApplication1
         [Fact]
         public void PrintRanges_SetFirstAndLastPage()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", "#StartPage=1#" + SixPages));
+            Form1 form = Drop(Write("book.txt", "#StartPage=1#" + SixPages));
             Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Left));
             PrinterSettings settings = Get<PrintDocument>(form, "printDocument1").PrinterSettings;
             Func<PrintRange, String> range = printRange =>
@@ -267,7 +268,7 @@ namespace WindowsApplication1
         [Fact]
         public void Toggles_PageOffAndNoCommand()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", "#Margin=120#あ"));
+            Form1 form = Drop(Write("book.txt", "#Margin=120#あ"));
             Call(form, "menuPageOff_Click", form, EventArgs.Empty);
             Call(form, "menuNoCommand_Click", form, EventArgs.Empty);
 
@@ -281,7 +282,7 @@ namespace WindowsApplication1
         [Fact]
         public void Jump_OpensTheChosenSpread()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", SixPages));
+            Form1 form = Drop(Write("book.txt", SixPages));
             AnswerDialog(3);
             Call(form, "menuJump_Click", form, EventArgs.Empty);
 
@@ -292,7 +293,7 @@ namespace WindowsApplication1
         [Fact]
         public void LinesPerPage_ChangesThePageCount()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", "あ\nい\nう"));
+            Form1 form = Drop(Write("book.txt", "あ\nい\nう"));
             AnswerDialog(1);
             Call(form, "menuLine_Click", form, EventArgs.Empty);
 
@@ -303,7 +304,7 @@ namespace WindowsApplication1
         [Fact]
         public void Positions_MoveNumbersAndSubtitles()
         {
-            Form1 form = Drop(new Form1(), Write("book.txt", "あ"));
+            Form1 form = Drop(Write("book.txt", "あ"));
             AnswerDialog(10, 11, 12, 13, 14, 15, 16, 17);
             Call(form, "menuPoint_Click", form, EventArgs.Empty);
 
