@@ -80,7 +80,7 @@ namespace WindowsApplication1
                     string line;
                     while ((line = sr.ReadLine()) != null)
                     {
-                        if (line.IndexOf(Path.GetFileName(currentFileName)) > -1)
+                        if (line.StartsWith(Path.GetFileName(currentFileName) + "="))
                         {
                             int index = line.IndexOf('=') + 1;
                             readingPage = int.Parse(line.Substring(index, line.Length - index));
@@ -177,6 +177,7 @@ namespace WindowsApplication1
             }
             Graphics g = Graphics.FromHwnd(panelLeft.Handle);
             novel.DrawLeftPage(g, readingPage + 1, panelLeft.Width, panelLeft.Height);
+            g.Dispose();
         }
 
         //右側のページの常時描画
@@ -188,6 +189,7 @@ namespace WindowsApplication1
             }
             Graphics g = Graphics.FromHwnd(panelRight.Handle);
             novel.DrawRightPage(g, readingPage, panelLeft.Width, panelLeft.Height);
+            g.Dispose();
         }
 
         //キーで操作
@@ -244,6 +246,7 @@ namespace WindowsApplication1
         //.txt or .nopファイルをD&D
         private void Form1_DragDrop(object sender, DragEventArgs e)
         {
+            ShioriSet();
             currentFileName = ((string[])e.Data.GetData(DataFormats.FileDrop))[0];
             this.Text = Path.GetFileNameWithoutExtension(currentFileName);
 
@@ -285,6 +288,7 @@ namespace WindowsApplication1
         {
             OpenFileDialog openDialog = new OpenFileDialog();
             openDialog.Filter = "テキストファイル(*.txt)|*.txt|ノベルペインタファイル(*.nop)|*.nop|全てのファイル(*.*)|*.*";
+            openDialog.RestoreDirectory = true;
             if (openDialog.ShowDialog() == DialogResult.OK)
             {
                 ShioriSet();

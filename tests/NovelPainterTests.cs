@@ -55,9 +55,9 @@ namespace WindowsApplication1
         }
 
         //Form1にファイルをドロップする
-        private static Form1 Drop(String path)
+        private static Form1 Drop(String path, Form1 form = null)
         {
-            Form1 form = new Form1();
+            form = form ?? new Form1();
             DataObject data = new DataObject(DataFormats.FileDrop, new String[] { path });
             Call(form, "Form1_DragDrop", form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
             return form;
@@ -120,11 +120,11 @@ namespace WindowsApplication1
             Assert.Equal(new String[] { "あ\n", "「い」\n", "　う" }, novel[0].Main);
         }
 
-        //ドロップで開く：題名、栞のページ、ウィンドウの大きさ、中央のページ境界
+        //ドロップで開く：題名、栞のページ(名前が同じ行から)、ウィンドウの大きさ、中央のページ境界
         [Fact]
         public void DropFile_OpensAtBookmarkAndSizesWindow()
         {
-            File.WriteAllText("system.ini", "other.txt=8\nbook.txt=2");
+            File.WriteAllText("system.ini", "mybook.txt=8\nbook.txt=2");
             Form1 form = Drop(Write("book.txt", "#WindowSize=600,400#" + SixPages));
 
             Assert.Equal("book", form.Text);
@@ -154,7 +154,13 @@ namespace WindowsApplication1
             Call(form, "Form1_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
 
             Assert.Equal("book.txt=4\nother.txt=8\n", File.ReadAllText("system.ini"));
-            Assert.Equal(4, Get<int>(Drop(path), "readingPage"));
+            form = Drop(path);
+            Assert.Equal(4, Get<int>(form, "readingPage"));
+
+            //別のファイルをドロップするときも前のファイルの栞を書く
+            Call(form, "Form1_KeyDown", form, new KeyEventArgs(Keys.Control | Keys.Right));
+            Drop(Write("new.txt", "あ"), form);
+            Assert.StartsWith("book.txt=0\n", File.ReadAllText("system.ini"));
         }
 
         //コマンド：各設定がページに入り、読めない値は無視する

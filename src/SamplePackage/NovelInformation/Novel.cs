@@ -427,6 +427,7 @@ namespace WindowsApplication1
                 {
                     Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + Path.DirectorySeparatorChar + allNovel[page].ImageName);
                     image.DrawImage(pict, width / 2 - pict.Width / 2, height / 2 - pict.Height / 2);
+                    pict.Dispose();
                 }
                 catch
                 {
@@ -470,6 +471,7 @@ namespace WindowsApplication1
                 {
                     Image pict = Image.FromFile(Path.GetDirectoryName(filePath) + Path.DirectorySeparatorChar + allNovel[page].ImageName);
                     image.DrawImage(pict, width / 2 - pict.Width / 2, height / 2 - pict.Height / 2);
+                    pict.Dispose();
                 }
                 catch
                 {
