@@ -30,7 +30,7 @@ namespace WindowsApplication1
         private Point rightSubTitlePoint = new Point(253, 20);
         private Point leftPagePoint = new Point(28, 20);
         private Point rightPagePoint = new Point(393, 20);
-        private String subTItleLeft = "";
+        private String subTitleLeft = "";
         private String subTitleRight = "";
         private String filePath;
         private char mark = '#';
@@ -161,8 +161,8 @@ namespace WindowsApplication1
 
         public String SubTitleLeft
         {
-            get { return subTItleLeft; }
-            set { subTItleLeft = value; }
+            get { return subTitleLeft; }
+            set { subTitleLeft = value; }
         }
 
         public String SubTitleRight
@@ -182,7 +182,7 @@ namespace WindowsApplication1
             allNovel[page].Margin = marginUp;
             allNovel[page].LineMargin = lineMargin;
             allNovel[page].BackColor = backColor;
-            allNovel[page].SubTitleLeft = subTItleLeft;
+            allNovel[page].SubTitleLeft = subTitleLeft;
             allNovel[page].SubTitleRight = subTitleRight;
             allNovel[page].SubFont = fontSubTitle;
             allNovel[page].PageFont = fontPage;
@@ -239,7 +239,7 @@ namespace WindowsApplication1
                 else if (command.Contains("SubTitleLeft"))
                 {
                     int index = command.IndexOf('=') + 1;
-                    subTItleLeft = command.Substring(index, command.Length - index);
+                    subTitleLeft = command.Substring(index, command.Length - index);
                 }
 
                 else if (command.Contains("SubTitleRight"))
@@ -405,7 +405,7 @@ namespace WindowsApplication1
             word = 40;
             marginUp = 50;
             lineMargin = 20;
-            subTItleLeft = "";
+            subTitleLeft = "";
             subTitleRight = "";
             rightPagePoint = new Point(393, 20);
             leftPagePoint = new Point(28, 20);
