@@ -436,15 +436,14 @@ namespace WindowsApplication1
             }
 
             int marginLeft = width / 2 + allNovel[page].LineMargin * (allNovel[page].Main.Count - 3) / 2;
-            int add = marginLeft;
 
             for (int i = 0; i < allNovel[page].Main.Count; i++)
             {
                 if (!String.IsNullOrEmpty(allNovel[page].Main[i]))
                 {
-                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, allNovel[page].Margin, formatMain);
+                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], marginLeft, allNovel[page].Margin, formatMain);
                 }
-                add -= allNovel[page].LineMargin;
+                marginLeft -= allNovel[page].LineMargin;
             }
 
             if (allNovel[page].PageOn)
@@ -480,15 +479,14 @@ namespace WindowsApplication1
             }
 
             int marginLeft = width / 2 + allNovel[page].LineMargin * (allNovel[page].Main.Count - 2) / 2;
-            int add = marginLeft;
 
             for (int i = 0; i < allNovel[page].Main.Count; i++)
             {
                 if (!String.IsNullOrEmpty(allNovel[page].Main[i]))
                 {
-                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], add, allNovel[page].Margin, formatMain);
+                    image.DrawString(allNovel[page].Main[i], allNovel[page].MainFont[i], allNovel[page].MainBrush[i], marginLeft, allNovel[page].Margin, formatMain);
                 }
-                add -= allNovel[page].LineMargin;
+                marginLeft -= allNovel[page].LineMargin;
             }
 
             if (allNovel[page].PageOn)
